@@ -157,6 +157,25 @@ namespace CASDK2.Tests
         }
 
         [Fact]
+        public void Job17_PerProbeSettings()
+        {
+            var native = new global::CASDK2Probe(); var probe = new CASDK2Probe(); probe.setImpl(&native);
+            Reached(probe.put_ID("PROBE-1"), native.lastCall, "dll_cdecl_CASDK2Probe_ID_set(PROBE-1)");
+            Reached(probe.SetMeasurementRange(1, 2, 3), native.lastCall, "dll_cdecl_CASDK2Probe_SetMeasurementRange(1, 2, 3)");
+            Reached(probe.put_SyncMode(1, 59.94), native.lastCall, "dll_cdecl_CASDK2Probe_SyncMode_set(1, 59.94)");
+        }
+
+        [Fact]
+        public void Job18_ProbeIDsAndOutputProbes()
+        {
+            var probesNative = new global::CASDK2Probes(); var probes = new CASDK2Probes(); probes.setImpl(&probesNative);
+            var outputNative = new global::CASDK2OutputProbes(); var output = new CASDK2OutputProbes(); output.setImpl(&outputNative);
+            Reached(probes.SetProbeID(2, "P2"), probesNative.lastCall, "dll_cdecl_CASDK2Probes_SetProbeID_2(2, P2)");
+            Reached(output.AddAll(), outputNative.lastCall, "dll_cdecl_CASDK2OutputProbes_AddAll()");
+            Reached(output.RemoveAll(), outputNative.lastCall, "dll_cdecl_CASDK2OutputProbes_RemoveAll()");
+        }
+
+        [Fact]
         public void Job19_MemoryStatusResetKeepsText()
         {
             var status = new CASDK2MemoryStatus();

@@ -9,9 +9,11 @@ namespace CASDK2.Tests
         [Fact]
         public void NothingAttachedOrDetachedAnswers410BeforeAnyNullString()
         {
-            var ca = new global::CASDK2Ca(); var memory = new global::CASDK2Memory();
-            var caWrapper = new CASDK2Ca(); var memoryWrapper = new CASDK2Memory();
-            object[] wrappers = { caWrapper, memoryWrapper, new CASDK2Probe(), new CASDK2Probes(), new CASDK2OutputProbes() };
+            var ca = new global::CASDK2Ca(); var memory = new global::CASDK2Memory(); var probe = new global::CASDK2Probe();
+            var probes = new global::CASDK2Probes(); var outputProbes = new global::CASDK2OutputProbes();
+            var caWrapper = new CASDK2Ca(); var memoryWrapper = new CASDK2Memory(); var probeWrapper = new CASDK2Probe();
+            var probesWrapper = new CASDK2Probes(); var outputProbesWrapper = new CASDK2OutputProbes();
+            object[] wrappers = { caWrapper, memoryWrapper, probeWrapper, probesWrapper, outputProbesWrapper };
             foreach (object wrapper in wrappers)
             {
                 foreach (var call in Calls(wrapper.GetType()))
@@ -19,29 +21,35 @@ namespace CASDK2.Tests
                     Assert.Equal(410, call.Invoke(wrapper, Args(call, position => null)));
                 }
             }
-            caWrapper.setImpl(&ca); caWrapper.setImpl(null); memoryWrapper.setImpl(&memory); memoryWrapper.setImpl(null);
-            foreach (object wrapper in new object[] { caWrapper, memoryWrapper })
+            caWrapper.setImpl(&ca); memoryWrapper.setImpl(&memory); probeWrapper.setImpl(&probe);
+            probesWrapper.setImpl(&probes); outputProbesWrapper.setImpl(&outputProbes);
+            caWrapper.setImpl(null); memoryWrapper.setImpl(null); probeWrapper.setImpl(null);
+            probesWrapper.setImpl(null); outputProbesWrapper.setImpl(null);
+            foreach (object wrapper in wrappers)
             {
                 foreach (var call in Calls(wrapper.GetType()))
                 {
                     Assert.Equal(410, call.Invoke(wrapper, Args(call, position => "x")));
                 }
             }
-            Assert.Equal("", Text(ca.lastCall) + Text(memory.lastCall));
+            Assert.Equal("", Text(ca.lastCall) + Text(memory.lastCall) + Text(probe.lastCall) + Text(probes.lastCall) + Text(outputProbes.lastCall));
         }
 
         [Fact]
         public void NullStringsAnswerTheirCodeAndReachNothing()
         {
             var ca = new global::CASDK2Ca(); var memory = new global::CASDK2Memory();
+            var probe = new global::CASDK2Probe(); var probes = new global::CASDK2Probes();
             var caWrapper = new CASDK2Ca(); var memoryWrapper = new CASDK2Memory();
-            caWrapper.setImpl(&ca); memoryWrapper.setImpl(&memory);
+            var probeWrapper = new CASDK2Probe(); var probesWrapper = new CASDK2Probes();
+            caWrapper.setImpl(&ca); memoryWrapper.setImpl(&memory); probeWrapper.setImpl(&probe); probesWrapper.setImpl(&probes);
             int checkedStrings = 0;
-            foreach (object wrapper in new object[] { caWrapper, memoryWrapper })
+            foreach (object wrapper in new object[] { caWrapper, memoryWrapper, probeWrapper, probesWrapper })
             {
                 foreach (var call in Calls(wrapper.GetType()))
                 {
-                    int expected = wrapper is CASDK2Ca ? 417 : call.Name == "put_ChannelID" ? 419 : call.Name == "CopyFromFile" ? 402 : 410;
+                    int expected = wrapper is CASDK2Ca ? 417 : wrapper is CASDK2Memory && call.Name == "put_ChannelID" ? 419
+                        : wrapper is CASDK2Memory && call.Name == "CopyFromFile" ? 402 : 410;
                     foreach (var parameter in call.GetParameters())
                     {
                         if (parameter.ParameterType == typeof(string))
@@ -52,8 +60,8 @@ namespace CASDK2.Tests
                     }
                 }
             }
-            Assert.Equal(18, checkedStrings);
-            Assert.Equal("", Text(ca.lastCall) + Text(memory.lastCall));
+            Assert.Equal(20, checkedStrings);
+            Assert.Equal("", Text(ca.lastCall) + Text(memory.lastCall) + Text(probe.lastCall) + Text(probes.lastCall));
         }
 
         [Fact]
@@ -88,6 +96,13 @@ namespace CASDK2.Tests
             Reached(memoryWrapper.SetChannelID("CH-6"), memory.lastCall, "akn(CH-6)");
             Reached(memoryWrapper.GetMemoryStatusOfAllCH(1, 99), memory.lastCall, "akz(1, 99)");
             Reached(memoryWrapper.GetMemoryStatusOfAllCH(1), memory.lastCall, "akz(1)");
+
+            var probe = new global::CASDK2Probe(); var probeWrapper = new CASDK2Probe(); probeWrapper.setImpl(&probe);
+            Reached(probeWrapper.SetJEITAFlickerParams(1, 60.0), probe.lastCall, "dll_cdecl_CASDK2Probe_SetJEITAFlickerParams_3(1, 60)");
+            Reached(probeWrapper.SetJEITAFlickerParams(50.5, 4), probe.lastCall, "dll_cdecl_CASDK2Probe_SetJEITAFlickerParams(50.5, 4)");
+            Reached(probeWrapper.SetJEITAFlickerParams(59.94), probe.lastCall, "dll_cdecl_CASDK2Probe_SetJEITAFlickerParams_2(59.94)");
+            Reached(probeWrapper.SetWaveformParams(1, 2, 60.0, 7, 0), probe.lastCall, "dll_cdecl_CASDK2Probe_SetWaveformParams_5(1, 2, 60, 7, 0)");
+            Reached(probeWrapper.SetWaveformParams(4, 5, 6), probe.lastCall, "dll_cdecl_CASDK2Probe_SetWaveformParams(4, 5, 6)");
         }
     }
 }
