@@ -1100,20 +1100,19 @@ namespace CASDK2
                     IntPtr tmpstrSubnetMask;
                     sbyte* lpGateway;
                     sbyte* lpIpAddress;
-                    sbyte* lpVal;
+                    sbyte* lpSubnetMask;
                     IntPtr tmpstrIpAddress;
-                    // Each string gets its own ANSI block. lpVal holds the subnet mask and is
-                    // passed in the middle position.
+                    // Each string gets its own ANSI block.
                     tmpstrIpAddress = Marshal.StringToHGlobalAnsi(strIpAddress);
                     lpIpAddress = (sbyte*)tmpstrIpAddress.ToPointer();
                     tmpstrSubnetMask = Marshal.StringToHGlobalAnsi(strSubnetMask);
-                    lpVal = (sbyte*)tmpstrSubnetMask.ToPointer();
+                    lpSubnetMask = (sbyte*)tmpstrSubnetMask.ToPointer();
                     tmpstrGateway = Marshal.StringToHGlobalAnsi(strGateway);
                     lpGateway = (sbyte*)tmpstrGateway.ToPointer();
-                    iRtnVal = Module1.agc(m_pImpl, lDhcpVal, lpIpAddress, lpVal, lpGateway);
+                    iRtnVal = Module1.agc(m_pImpl, lDhcpVal, lpIpAddress, lpSubnetMask, lpGateway);
                     // All three blocks are freed after agc returns. They are separate allocations,
                     // so the freeing order does not matter.
-                    Marshal.FreeHGlobal((IntPtr)lpVal);
+                    Marshal.FreeHGlobal((IntPtr)lpSubnetMask);
                     Marshal.FreeHGlobal((IntPtr)lpGateway);
                     Marshal.FreeHGlobal((IntPtr)lpIpAddress);
                 }
