@@ -221,7 +221,7 @@ namespace CASDK2
                     tmpnewVal = Marshal.StringToHGlobalAnsi(newVal);
                     lpVal = (sbyte*)tmpnewVal.ToPointer();
                     iRtnVal = Module1.aci(m_pImpl, lpVal);
-                    Marshal.FreeHGlobal((IntPtr)lpVal);
+                    Marshal.FreeHGlobal(tmpnewVal);
                 }
                 else
                 {
@@ -343,7 +343,7 @@ namespace CASDK2
                     tmpnewVal = Marshal.StringToHGlobalAnsi(newVal);
                     lpVal = (sbyte*)tmpnewVal.ToPointer();
                     iRtnVal = Module1.acz(m_pImpl, lpVal);
-                    Marshal.FreeHGlobal((IntPtr)lpVal);
+                    Marshal.FreeHGlobal(tmpnewVal);
                 }
                 else
                 {
@@ -1112,9 +1112,9 @@ namespace CASDK2
                     iRtnVal = Module1.agc(m_pImpl, lDhcpVal, lpIpAddress, lpSubnetMask, lpGateway);
                     // All three blocks are freed after agc returns. They are separate allocations,
                     // so the freeing order does not matter.
-                    Marshal.FreeHGlobal((IntPtr)lpSubnetMask);
-                    Marshal.FreeHGlobal((IntPtr)lpGateway);
-                    Marshal.FreeHGlobal((IntPtr)lpIpAddress);
+                    Marshal.FreeHGlobal(tmpstrSubnetMask);
+                    Marshal.FreeHGlobal(tmpstrGateway);
+                    Marshal.FreeHGlobal(tmpstrIpAddress);
                 }
                 else
                 {

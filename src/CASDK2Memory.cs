@@ -88,7 +88,7 @@ namespace CASDK2
             int vRtn = Module1.akl(m_pImpl, lProbeNo, p1);
             // The string buffer is freed as soon as the native call returns, so the native side
             // must not keep p1.
-            Marshal.FreeHGlobal((IntPtr)p1);
+            Marshal.FreeHGlobal(ptr1);
             return vRtn;
         }
 
@@ -106,7 +106,7 @@ namespace CASDK2
             IntPtr ptr1 = Marshal.StringToHGlobalAnsi(newVal);
             p1 = (sbyte*)ptr1.ToPointer();
             int vRtn = Module1.akl(m_pImpl, p1);
-            Marshal.FreeHGlobal((IntPtr)p1);
+            Marshal.FreeHGlobal(ptr1);
             return vRtn;
         }
 
@@ -124,7 +124,7 @@ namespace CASDK2
             IntPtr ptr1 = Marshal.StringToHGlobalAnsi(strID);
             p1 = (sbyte*)ptr1.ToPointer();
             int vRtn = Module1.akn(m_pImpl, lProbeNo, lCHNo, p1);
-            Marshal.FreeHGlobal((IntPtr)p1);
+            Marshal.FreeHGlobal(ptr1);
             return vRtn;
         }
 
@@ -142,7 +142,7 @@ namespace CASDK2
             IntPtr ptr1 = Marshal.StringToHGlobalAnsi(strID);
             p1 = (sbyte*)ptr1.ToPointer();
             int vRtn = Module1.akn(m_pImpl, p1);
-            Marshal.FreeHGlobal((IntPtr)p1);
+            Marshal.FreeHGlobal(ptr1);
             return vRtn;
         }
 
@@ -200,7 +200,7 @@ namespace CASDK2
             IntPtr ptr1 = Marshal.StringToHGlobalAnsi(newVal);
             p1 = (sbyte*)ptr1.ToPointer();
             int vRtn = Module1.aku(m_pImpl, lProbeNo, lCHNo, p1);
-            Marshal.FreeHGlobal((IntPtr)p1);
+            Marshal.FreeHGlobal(ptr1);
             return vRtn;
         }
 
