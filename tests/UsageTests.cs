@@ -4,10 +4,10 @@ using static CASDK2.Tests.Recorded;
 
 namespace CASDK2.Tests
 {
-    public unsafe class JobTests
+    public unsafe class UsageTests
     {
         [Fact]
-        public void Job01_AttachAndDetach()
+        public void AttachAndDetach()
         {
             var ca = new global::CASDK2Ca(); var memory = new global::CASDK2Memory(); var probe = new global::CASDK2Probe();
             var probes = new global::CASDK2Probes(); var outputProbes = new global::CASDK2OutputProbes();
@@ -25,7 +25,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job02_MeasurementConditions()
+        public void MeasurementConditions()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.put_SyncMode(1, 59.94), native.lastCall, "acl(1, 59.94)");
@@ -34,7 +34,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job03_DisplayedProbeIDAndRemoteMode()
+        public void DisplayedProbeIDAndRemoteMode()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.put_DisplayProbe("P1"), native.lastCall, "aci(P1)");
@@ -43,7 +43,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job04_ZeroCalibrationAndShutters()
+        public void ZeroCalibrationAndShutters()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.CalZero(true), native.lastCall, "adf(True)");
@@ -52,7 +52,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job05_Measure()
+        public void Measure()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.Measure(5), native.lastCall, "adg(5)");
@@ -60,7 +60,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job06_UserCalibration()
+        public void UserCalibration()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.SetLvxyCalMode(), native.lastCall, "adr()");
@@ -69,7 +69,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job07_ExternalTriggerMeasurement()
+        public void ExternalTriggerMeasurement()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.EnableExtlTrgrMeas(true), native.lastCall, "adw(True)");
@@ -77,7 +77,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job08_FlickerMeasurement()
+        public void FlickerMeasurement()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.SetJEITAFlickerParams(1, 60.0), native.lastCall, "aed(1, 60)");
@@ -86,7 +86,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job09_FlickerSensitivityFactorProfiles()
+        public void FlickerSensitivityFactorProfiles()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.SetFlickerSensitivityFactorAttribs(1, 0.5, 100, 0.5, 200u), native.lastCall, "agq(1, 0.5, 100, 0.5, 200)");
@@ -95,7 +95,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job10_WaveformMeasurement()
+        public void WaveformMeasurement()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.IsWaveformSupported(), native.lastCall, "aef()");
@@ -104,7 +104,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job11_IntervalMeasurementAndItsCsv()
+        public void IntervalMeasurementAndItsCsv()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.SetIntervalMeasParams(1, 100, 0, 2.5), native.lastCall, "aeu(1, 100, 0, 2.5)");
@@ -113,7 +113,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job12_StoredMeasurementDataAndItsCsv()
+        public void StoredMeasurementDataAndItsCsv()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.SetAutoStoreMeasData(1), native.lastCall, "afe(1)");
@@ -122,7 +122,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job13_BodySettingsAndStatus()
+        public void BodySettingsAndStatus()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.SetBodyDate(20261214), native.lastCall, "afn(20261214)");
@@ -131,7 +131,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job14_CommunicationSettings()
+        public void CommunicationSettings()
         {
             var native = new global::CASDK2Ca(); var ca = new CASDK2Ca(); ca.setImpl(&native);
             Reached(ca.SetBaudRate(38400), native.lastCall, "afz(38400)");
@@ -140,7 +140,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job15_MemoryChannels()
+        public void MemoryChannels()
         {
             var native = new global::CASDK2Memory(); var memory = new CASDK2Memory(); memory.setImpl(&native);
             Reached(memory.put_ChannelNO(1, 5), native.lastCall, "akj(1, 5)");
@@ -149,7 +149,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job16_MemoryChannelFiles()
+        public void MemoryChannelFiles()
         {
             var native = new global::CASDK2Memory(); var memory = new CASDK2Memory(); memory.setImpl(&native);
             Reached(memory.CopyToFile(3, "mem.dat"), native.lastCall, "akr(3, mem.dat)");
@@ -157,7 +157,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job17_PerProbeSettings()
+        public void PerProbeSettings()
         {
             var native = new global::CASDK2Probe(); var probe = new CASDK2Probe(); probe.setImpl(&native);
             Reached(probe.put_ID("PROBE-1"), native.lastCall, "dll_cdecl_CASDK2Probe_ID_set(PROBE-1)");
@@ -166,7 +166,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job18_ProbeIDsAndOutputProbes()
+        public void ProbeIDsAndOutputProbes()
         {
             var probesNative = new global::CASDK2Probes(); var probes = new CASDK2Probes(); probes.setImpl(&probesNative);
             var outputNative = new global::CASDK2OutputProbes(); var output = new CASDK2OutputProbes(); output.setImpl(&outputNative);
@@ -176,7 +176,7 @@ namespace CASDK2.Tests
         }
 
         [Fact]
-        public void Job19_MemoryStatusResetKeepsText()
+        public void MemoryStatusResetKeepsText()
         {
             var status = new CASDK2MemoryStatus();
             foreach (var field in typeof(CASDK2MemoryStatus).GetFields())
